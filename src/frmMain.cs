@@ -90,7 +90,7 @@ namespace EzControl_II
         private void lollipopButton2_Click(object sender, EventArgs e)
         {
             WebClient client = new WebClient();
-            string CheckForUpdates = client.DownloadString("https://textuploader.com/159x6/raw");
+            string CheckForUpdates = client.DownloadString(Properties.Settings.Default.databaseUrl);
             string versionNum = GetLine(CheckForUpdates, 2);
             DownloadLink = GetLine(CheckForUpdates, 3);
             if (versionNum == Application.ProductVersion)
@@ -155,7 +155,7 @@ namespace EzControl_II
         {
             Dashboard.Controls.Clear();
             WebClient client = new WebClient();
-            IAppDatabase = client.DownloadString("https://textuploader.com/159x6/raw");
+            IAppDatabase = client.DownloadString(Properties.Settings.Default.databaseUrl);
             int startpoint = 5;
             int AppDBLength = IAppDatabase.Split('\n').Length;
             while (startpoint <= AppDBLength)
