@@ -1,4 +1,6 @@
+using System;
 using System.Drawing;
+using System.Net;
 using System.Windows.Forms;
 
 namespace EzControl_II
@@ -13,6 +15,7 @@ namespace EzControl_II
         private string description;
         private string link;
         private PluginInstallLocation location;
+        private static readonly string[] InstallFolders = { "\\Lanotalium_Data\\StreamingAssets\\Plugins\\", "\\Lanotalium_Data\\StreamingAssets\\", "\\" };
 
         public PluginCard(string title, string description, string link, PluginInstallLocation location)
         {
@@ -23,6 +26,21 @@ namespace EzControl_II
             Height = 76;
             BackColor = Color.White;
             SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer, true);
+            LollipopFlatButton install = new LollipopFlatButton();
+            install.FontColor = "#508ef5";
+            install.Text = "Install";
+            install.Dock = DockStyle.Right;
+            install.Width = 100;
+            install.Click += new EventHandler(install_Click);
+            Controls.Add(install);
+        }
+
+        private void install_Click(object sender, EventArgs e)
+        {
+            WebClient client = new WebClient();
+            client.DownloadFile(link, Properties.Settings.Default.lanotaLocation + InstallFolders[(int)location] + link.Substring(link.LastIndexOf('/') + 1));
+            installed = true;
+            Invalidate();
         }
 
         public string CardTitle { get; private set; }

@@ -210,4 +210,32 @@ public class FrmMainTests : IDisposable
         Wait(100);
         Assert.True(form.IsDisposed);
     }
+
+    void Install(PluginCard card, byte[] body)
+    {
+        lock (files) files[card.CardTitle.Split('(', ')')[1]] = body;
+        Raise(card.Controls.OfType<LollipopFlatButton>().Single(), "Click", EventArgs.Empty);
+        Assert.True(card.installed);
+    }
+
+    [Fact]
+    public void InstallButton_PutsThePluginIntoThePluginsFolder_StillInstalledAfterReload()
+    {
+        Start();
+        byte[] body = { 0, 1, 2, 255, 13, 10 };
+        Install(Cards()[0], body);
+        Assert.Equal(body, File.ReadAllBytes(Path.Combine(plugins, "alpha.txt")));
+        Raise(Get<LollipopButton>("lollipopButton3"), "Click", EventArgs.Empty);
+        Assert.True(Cards()[0].installed);
+    }
+
+    [Fact]
+    public void InstallButton_UsesTheFolderOfEachInstallLocation()
+    {
+        Start();
+        Install(Cards()[1], new byte[] { 1 });
+        Install(Cards()[2], new byte[] { 2 });
+        Assert.Equal(new byte[] { 1 }, File.ReadAllBytes(Path.Combine(lanota, "Lanotalium_Data", "StreamingAssets", "beta.txt")));
+        Assert.Equal(new byte[] { 2 }, File.ReadAllBytes(Path.Combine(lanota, "gamma.txt")));
+    }
 }
