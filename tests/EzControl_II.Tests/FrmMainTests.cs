@@ -238,4 +238,34 @@ public class FrmMainTests : IDisposable
         Assert.Equal(new byte[] { 1 }, File.ReadAllBytes(Path.Combine(lanota, "Lanotalium_Data", "StreamingAssets", "beta.txt")));
         Assert.Equal(new byte[] { 2 }, File.ReadAllBytes(Path.Combine(lanota, "gamma.txt")));
     }
+
+    [Fact]
+    public void Updater_SaysTheLatestIsRunning_OrOpensWithTheNewerVersion()
+    {
+        Database("1.0.0.0", root + "EzControl_II.exe");
+        Start();
+        TabControl pages = Get<TabControl>("customTabControl1");
+        LollipopButton updater = Get<LollipopButton>("lollipopButton2");
+        Answer("OK");
+        Raise(updater, "Click", EventArgs.Empty);
+        Assert.Equal(new[] { "Congratulations!" }, dialogs);
+        Assert.Equal(2, pages.SelectedIndex);
+
+        Database("1.2.0.0", root + "EzControl_II.exe");
+        Raise(updater, "Click", EventArgs.Empty);
+        Assert.Equal(1, pages.SelectedIndex);
+        Assert.Equal("Available Update: 1.0.0.0 -> 1.2.0.0", Get<LollipopLabel>("lollipopLabel2").Text);
+    }
+
+    // The branch with a valid link renames the running program's file, here the test host's: it is checked by running the program.
+    [Fact]
+    public void InstallNow_RefusesALinkThatIsNotHttp()
+    {
+        Database("1.2.0.0", "ftp://127.0.0.1/EzControl_II.exe");
+        Start();
+        Raise(Get<LollipopButton>("lollipopButton2"), "Click", EventArgs.Empty);
+        Answer("OK");
+        Raise(Get<LollipopFlatButton>("lollipopFlatButton1"), "Click", EventArgs.Empty);
+        Assert.Equal(new[] { "Invalid URL" }, dialogs);
+    }
 }
