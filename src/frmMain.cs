@@ -90,7 +90,16 @@ namespace EzControl_II
         private void lollipopButton2_Click(object sender, EventArgs e)
         {
             WebClient client = new WebClient();
-            string CheckForUpdates = client.DownloadString(Properties.Settings.Default.databaseUrl);
+            string CheckForUpdates;
+            try
+            {
+                CheckForUpdates = client.DownloadString(Properties.Settings.Default.databaseUrl);
+            }
+            catch (WebException ex)
+            {
+                MessageBox.Show(ex.Message, "Connection error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             string versionNum = GetLine(CheckForUpdates, 2);
             DownloadLink = GetLine(CheckForUpdates, 3);
             if (versionNum == Application.ProductVersion)
@@ -129,7 +138,13 @@ namespace EzControl_II
         }
         private void client_DownloadFileCompleted(object sender, System.ComponentModel.AsyncCompletedEventArgs e)
         {
-            if (MessageBox.Show("Would you like to exit and complete this update?", "Installation finished!", MessageBoxButtons.YesNo) == DialogResult.Yes)
+            if (e.Error != null)
+            {
+                File.Delete(Application.ExecutablePath);
+                File.Move(Application.ExecutablePath + ".old", Application.ExecutablePath);
+                MessageBox.Show(e.Error.Message, "Update failed", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            else if (MessageBox.Show("Would you like to exit and complete this update?", "Installation finished!", MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
                 System.Diagnostics.Process.Start(Application.ExecutablePath);
                 Application.Exit();
@@ -142,7 +157,10 @@ namespace EzControl_II
             bool isValidURL = Uri.TryCreate(DownloadLink, UriKind.Absolute, out uriResult) && (uriResult.Scheme == Uri.UriSchemeHttp || uriResult.Scheme == Uri.UriSchemeHttps);
             if (isValidURL)
             {
-                File.Move(Application.ExecutablePath, Application.ExecutablePath + ".old");
+                if (!File.Exists(Application.ExecutablePath + ".old"))
+                {
+                    File.Move(Application.ExecutablePath, Application.ExecutablePath + ".old");
+                }
                 startDownload(DownloadLink, Application.ExecutablePath);
             }
             else
@@ -155,10 +173,18 @@ namespace EzControl_II
         {
             Dashboard.Controls.Clear();
             WebClient client = new WebClient();
-            IAppDatabase = client.DownloadString(Properties.Settings.Default.databaseUrl);
+            try
+            {
+                IAppDatabase = client.DownloadString(Properties.Settings.Default.databaseUrl);
+            }
+            catch (WebException ex)
+            {
+                MessageBox.Show(ex.Message, "Connection error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             int startpoint = 5;
             int AppDBLength = IAppDatabase.Split('\n').Length;
-            while (startpoint <= AppDBLength)
+            while (startpoint + 4 <= AppDBLength)
             {
                 PluginCard p = new PluginCard(GetLine(IAppDatabase, startpoint), GetLine(IAppDatabase, startpoint + 1), GetLine(IAppDatabase, startpoint + 2), (PluginCard.PluginInstallLocation)Convert.ToInt32(GetLine(IAppDatabase, startpoint + 3)));
                 Dashboard.Controls.Add(p);
@@ -207,7 +233,7 @@ namespace EzControl_II
             {
                 ReloadList();
             }
-            catch
+            catch (DirectoryNotFoundException)
             {
                 bool loopInit = false;
                 while (!loopInit)
@@ -216,11 +242,16 @@ namespace EzControl_II
                     {
                         loopInit = true;
                     }
+                    else
+                    {
+                        Close();
+                        return;
+                    }
                 }
                 Properties.Settings.Default.lanotaLocation = ofd.SelectedPath;
                 Properties.Settings.Default.Save();
                 lollipopLabel4.Text = "EzControl - " + Properties.Settings.Default.lanotaLocation;
-                ReloadList();
+                frmMain_Load(sender, e);
             }
         }
     }

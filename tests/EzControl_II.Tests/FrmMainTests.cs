@@ -157,18 +157,38 @@ public class FrmMainTests : IDisposable
     }
 
     [Fact]
-    public void FirstStart_AsksForTheFolderUntilOk_SavesItAndLoadsTheList()
+    public void FirstStart_AsksForTheFolderUntilItHoldsPlugins_SavesItAndLoadsTheList_CancelCloses()
     {
         Settings.Default.lanotaLocation = "";
         form = new frmMain();
-        Get<FolderBrowserDialog>("ofd").SelectedPath = lanota;
-        Answer("Cancel", "OK");
+        Get<FolderBrowserDialog>("ofd").SelectedPath = Path.Combine(lanota, "Lanotalium_Data");
+        Answer("OK", "Cancel");
         form.Show();
         Assert.Equal(2, dialogs.Count);
+        Assert.True(form.IsDisposed);
+
+        Settings.Default.lanotaLocation = "";
+        form = new frmMain();
+        Get<FolderBrowserDialog>("ofd").SelectedPath = lanota;
+        Answer("OK");
+        form.Show();
+        Assert.Equal(3, dialogs.Count);
         Settings.Default.Reload();
         Assert.Equal(lanota, Settings.Default.lanotaLocation);
         Assert.Equal("EzControl - " + lanota, Get<LollipopLabel>("lollipopLabel4").Text);
         Assert.Equal(3, Cards().Count);
+    }
+
+    [Fact]
+    public void Offline_TheListAndTheUpdateCheckSayTheConnectionFailed()
+    {
+        lock (files) files.Remove("db");
+        Answer("OK");
+        Start();
+        Assert.Empty(Cards());
+        Answer("OK");
+        Raise(Get<LollipopButton>("lollipopButton2"), "Click", EventArgs.Empty);
+        Assert.Equal(new[] { "Connection error", "Connection error" }, dialogs);
     }
 
     [Fact]
