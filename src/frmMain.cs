@@ -50,8 +50,8 @@ namespace EzControl_II
         {
             if (e.Button == MouseButtons.Left)
             {
-                frmMain.ReleaseCapture();
-                frmMain.SendMessage(this.Handle, frmMain.WM_NCLBUTTONDOWN, frmMain.HT_CAPTION, 0);
+                ReleaseCapture();
+                SendMessage(this.Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
             }
         }
         private void lollipopButton1_Click(object sender, EventArgs e)
@@ -136,7 +136,7 @@ namespace EzControl_II
 
             }
         }
-        private void client_DownloadFileCompleted(object sender, System.ComponentModel.AsyncCompletedEventArgs e)
+        private void client_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
         {
             if (e.Error != null)
             {
