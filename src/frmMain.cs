@@ -125,8 +125,8 @@ namespace EzControl_II
             try
             {
                 //increment progressbar value
-                double bytesIn = double.Parse(e.BytesReceived.ToString());
-                double totalBytes = double.Parse(e.TotalBytesToReceive.ToString());
+                double bytesIn = e.BytesReceived;
+                double totalBytes = e.TotalBytesToReceive;
                 double percentage = bytesIn / totalBytes * 100;
                 lollipopLabel3.Text = Math.Truncate(percentage).ToString() + "% Downloaded.";
                 lollipopProgressBar1.Value = int.Parse(Math.Truncate(percentage).ToString());
