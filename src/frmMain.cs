@@ -16,9 +16,9 @@ namespace EzControl_II
     {
         public const int WM_NCLBUTTONDOWN = 0xA1;
         public const int HT_CAPTION = 0x2;
-        FolderBrowserDialog ofd = new FolderBrowserDialog();
+        FolderBrowserDialog folderDialog = new FolderBrowserDialog();
         private string DownloadLink;
-        private string IAppDatabase;
+        private string AppDatabase;
 
         public frmMain()
         {
@@ -90,18 +90,18 @@ namespace EzControl_II
         private void lollipopButton2_Click(object sender, EventArgs e)
         {
             WebClient client = new WebClient();
-            string CheckForUpdates;
+            string database;
             try
             {
-                CheckForUpdates = client.DownloadString(Properties.Settings.Default.databaseUrl);
+                database = client.DownloadString(Properties.Settings.Default.databaseUrl);
             }
             catch (WebException ex)
             {
                 MessageBox.Show(ex.Message, "Connection error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            string versionNum = GetLine(CheckForUpdates, 2);
-            DownloadLink = GetLine(CheckForUpdates, 3);
+            string versionNum = GetLine(database, 2);
+            DownloadLink = GetLine(database, 3);
             if (versionNum == Application.ProductVersion)
             {
                 MessageBox.Show("You're on the latest version!","Congratulations!");
@@ -175,7 +175,7 @@ namespace EzControl_II
             WebClient client = new WebClient();
             try
             {
-                IAppDatabase = client.DownloadString(Properties.Settings.Default.databaseUrl);
+                AppDatabase = client.DownloadString(Properties.Settings.Default.databaseUrl);
             }
             catch (WebException ex)
             {
@@ -183,17 +183,17 @@ namespace EzControl_II
                 return;
             }
             int startpoint = 5;
-            int AppDBLength = IAppDatabase.Split('\n').Length;
+            int AppDBLength = AppDatabase.Split('\n').Length;
             while (startpoint + 4 <= AppDBLength)
             {
-                PluginCard p = new PluginCard(GetLine(IAppDatabase, startpoint), GetLine(IAppDatabase, startpoint + 1), GetLine(IAppDatabase, startpoint + 2), (PluginCard.PluginInstallLocation)Convert.ToInt32(GetLine(IAppDatabase, startpoint + 3)));
+                PluginCard p = new PluginCard(GetLine(AppDatabase, startpoint), GetLine(AppDatabase, startpoint + 1), GetLine(AppDatabase, startpoint + 2), (PluginCard.PluginInstallLocation)Convert.ToInt32(GetLine(AppDatabase, startpoint + 3)));
                 Dashboard.Controls.Add(p);
                 p.Dock = DockStyle.Top;
-                if (GetLine(IAppDatabase, startpoint + 4) == "1")
+                if (GetLine(AppDatabase, startpoint + 4) == "1")
                 {
                     p.featured = 1;
                 }
-                else if (GetLine(IAppDatabase, startpoint + 4) == "2")
+                else if (GetLine(AppDatabase, startpoint + 4) == "2")
                 {
                     p.featured = 2;
                 }
@@ -218,9 +218,9 @@ namespace EzControl_II
 
         private void lollipopButton4_Click(object sender, EventArgs e)
         {
-            if (ofd.ShowDialog() == DialogResult.OK)
+            if (folderDialog.ShowDialog() == DialogResult.OK)
             {
-                Properties.Settings.Default.lanotaLocation = ofd.SelectedPath;
+                Properties.Settings.Default.lanotaLocation = folderDialog.SelectedPath;
                 Properties.Settings.Default.Save();
                 lollipopLabel4.Text = "EzControl - " + Properties.Settings.Default.lanotaLocation;
             }
@@ -235,12 +235,12 @@ namespace EzControl_II
             }
             catch (DirectoryNotFoundException)
             {
-                bool loopInit = false;
-                while (!loopInit)
+                bool folderChosen = false;
+                while (!folderChosen)
                 {
-                    if (ofd.ShowDialog() == DialogResult.OK)
+                    if (folderDialog.ShowDialog() == DialogResult.OK)
                     {
-                        loopInit = true;
+                        folderChosen = true;
                     }
                     else
                     {
@@ -248,7 +248,7 @@ namespace EzControl_II
                         return;
                     }
                 }
-                Properties.Settings.Default.lanotaLocation = ofd.SelectedPath;
+                Properties.Settings.Default.lanotaLocation = folderDialog.SelectedPath;
                 Properties.Settings.Default.Save();
                 lollipopLabel4.Text = "EzControl - " + Properties.Settings.Default.lanotaLocation;
                 frmMain_Load(sender, e);

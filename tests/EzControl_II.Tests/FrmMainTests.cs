@@ -161,7 +161,7 @@ public class FrmMainTests : IDisposable
     {
         Settings.Default.lanotaLocation = "";
         form = new frmMain();
-        Get<FolderBrowserDialog>("ofd").SelectedPath = Path.Combine(lanota, "Lanotalium_Data");
+        Get<FolderBrowserDialog>("folderDialog").SelectedPath = Path.Combine(lanota, "Lanotalium_Data");
         Answer("OK", "Cancel");
         form.Show();
         Assert.Equal(2, dialogs.Count);
@@ -169,7 +169,7 @@ public class FrmMainTests : IDisposable
 
         Settings.Default.lanotaLocation = "";
         form = new frmMain();
-        Get<FolderBrowserDialog>("ofd").SelectedPath = lanota;
+        Get<FolderBrowserDialog>("folderDialog").SelectedPath = lanota;
         Answer("OK");
         form.Show();
         Assert.Equal(3, dialogs.Count);
@@ -196,7 +196,7 @@ public class FrmMainTests : IDisposable
     {
         Start();
         string other = Path.Combine(lanota, "Lanotalium_Data");
-        Get<FolderBrowserDialog>("ofd").SelectedPath = other;
+        Get<FolderBrowserDialog>("folderDialog").SelectedPath = other;
         LollipopButton locate = Get<LollipopButton>("lollipopButton4");
         Answer("Cancel");
         Raise(locate, "Click", EventArgs.Empty);
