@@ -81,6 +81,21 @@ namespace EzControl_II
             return lines.Length >= lineNo ? lines[lineNo - 1] : null;
         }
 
+        // Fetches the database text, or says why it couldn't and gives null.
+        private string DownloadDatabase()
+        {
+            WebClient client = new WebClient();
+            try
+            {
+                return client.DownloadString(Properties.Settings.Default.databaseUrl);
+            }
+            catch (WebException ex)
+            {
+                MessageBox.Show(ex.Message, "Connection error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return null;
+            }
+        }
+
         private void lollipopButton3_Click(object sender, EventArgs e)
         {
             customTabControl1.SelectedIndex = 0;
@@ -89,15 +104,9 @@ namespace EzControl_II
 
         private void lollipopButton2_Click(object sender, EventArgs e)
         {
-            WebClient client = new WebClient();
-            string database;
-            try
+            string database = DownloadDatabase();
+            if (database == null)
             {
-                database = client.DownloadString(Properties.Settings.Default.databaseUrl);
-            }
-            catch (WebException ex)
-            {
-                MessageBox.Show(ex.Message, "Connection error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             string versionNum = GetLine(database, 2);
@@ -172,14 +181,9 @@ namespace EzControl_II
         private void ReloadList()
         {
             Dashboard.Controls.Clear();
-            WebClient client = new WebClient();
-            try
+            AppDatabase = DownloadDatabase();
+            if (AppDatabase == null)
             {
-                AppDatabase = client.DownloadString(Properties.Settings.Default.databaseUrl);
-            }
-            catch (WebException ex)
-            {
-                MessageBox.Show(ex.Message, "Connection error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
             int startpoint = 5;
@@ -235,18 +239,10 @@ namespace EzControl_II
             }
             catch (DirectoryNotFoundException)
             {
-                bool folderChosen = false;
-                while (!folderChosen)
+                if (folderDialog.ShowDialog() != DialogResult.OK)
                 {
-                    if (folderDialog.ShowDialog() == DialogResult.OK)
-                    {
-                        folderChosen = true;
-                    }
-                    else
-                    {
-                        Close();
-                        return;
-                    }
+                    Close();
+                    return;
                 }
                 Properties.Settings.Default.lanotaLocation = folderDialog.SelectedPath;
                 Properties.Settings.Default.Save();
